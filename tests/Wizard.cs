@@ -73,15 +73,22 @@ namespace Tests
         /// </summary>
         public static void Click(object page, string control)
         {
-            Control target = Get<Control>(page, control);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { EventArgs.Empty });
+            Raise(Get<Control>(page, control), "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Raises a control's event through its On… method, as a user's input does.
+        /// </summary>
+        public static void Raise(Control target, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e });
             Application.DoEvents();
         }
 
         /// <summary>
-        /// Answers each message box that opens with the button named answer, and notes its text.
+        /// Answers the message boxes that open, in turn, with the buttons named, and notes their texts.
         /// </summary>
-        public static List<string> Answer(string answer)
+        public static List<string> Answer(params string[] answers)
         {
             var asked = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -92,6 +99,7 @@ namespace Tests
                 {
                     timer.Stop();
                     asked.Add(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box) as string);
+                    string answer = answers[Math.Min(asked.Count, answers.Length) - 1];
                     box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
                     timer.Start();
                 }
