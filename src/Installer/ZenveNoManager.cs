@@ -119,8 +119,8 @@ namespace DotWrapper.Installer
         }
 
         /// <summary>
-        /// Stops a download or setup still running, removes the downloaded file and ends the
-        /// program; success tells whether the installation was completed.
+        /// Ends the program, after a finished installation (success) or a stopped one: a download
+        /// or setup still running is stopped, and the downloaded file is removed.
         /// </summary>
         public void FinalizeInstaller(bool success)
         {
