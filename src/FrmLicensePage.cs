@@ -68,9 +68,9 @@ namespace ZenveNo
 			// A null or empty value, or a folder no longer on disk, gives the new default.
 			if (regKeyValue != null && regKeyValue != "" && Directory.Exists(regKeyValue))
 			{
-				// Strips backslashes so "C:\Program Files (x86)\App\" equals the Path.Combine
-				// result, which has no trailing one.
-				regKeyValue = regKeyValue.Trim(new char[]
+				// Strips trailing backslashes so "C:\Program Files (x86)\App\" equals the Path.Combine
+				// result, which has no trailing one; a network path keeps its leading ones.
+				regKeyValue = regKeyValue.TrimEnd(new char[]
 				{
 					'\\'
 				});

@@ -81,7 +81,7 @@ namespace ZenveNo
             this.txtTitle.ReadOnly = true;
             this.txtTitle.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
             this.txtTitle.SelectableText = false;
-            this.txtTitle.Size = new System.Drawing.Size(528, 50);
+            this.txtTitle.Size = new System.Drawing.Size(528, 70);
             this.txtTitle.TabIndex = 99;
             this.txtTitle.Text = "Welcome to the Evviria Reader setup. Choose quick install for the recommended settings, or custom install to choose them yourself.";
             this.txtTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BackgroundMouseDown);
