@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Linq;
-using System.Resources;
 
 using ZenveNo.UIComponents;
 
@@ -25,7 +23,7 @@ namespace ZenveNo
 		#region Form Designer
 		private DotWrapper.Components.ButtonEx btnRetry;
 		private DotWrapper.Components.ButtonEx btnFinish;
-		private DotWrapper.Components.ProgressBarEx txtProgressBar;
+		private DotWrapper.Components.ProgressBarEx progressBar;
 		private RichTextBoxEx txtProgressValue;
 		private RichTextBoxEx txtProgressStatus;
 		private RichTextBoxEx txtProductTitleSmall;
@@ -78,18 +76,18 @@ namespace ZenveNo
 
 			// Below 100 the installation is still running, so the quit-during-progress message
 			// replaces the exit message.
-			if(txtProgressBar.Value < 100)
+			if(progressBar.Value < 100)
 			{
 				confirmQuitMessage = ConfigParser.GetConfig().GetStringValue("//Locale/PROGRESS_QUIT", "");
 			}
 
-			DialogResult ChoiceAnswer = MessageBox.Show(confirmQuitMessage, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-			if (ChoiceAnswer == DialogResult.No)
+			DialogResult choiceAnswer = MessageBox.Show(confirmQuitMessage, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+			if (choiceAnswer == DialogResult.No)
 			{
 				e.Cancel = true;
 				return;
 			}
-			else if (ChoiceAnswer == DialogResult.Yes)
+			else if (choiceAnswer == DialogResult.Yes)
 			{
 				// The parent closes before the installer is finalized with false.
 				DotWrapper.Program.FrmParent.Close();
@@ -104,7 +102,7 @@ namespace ZenveNo
 			base.OnShown(sender, e);
 			// Controls are handed over on show, not in the constructor, so updates reach a page
 			// that is displayed.
-			ProgressBarUpdater.SetComponents(txtProgressBar, txtProgressValue, txtProgressStatus, btnRetry, btnFinish);
+			ProgressBarUpdater.SetComponents(progressBar, txtProgressValue, txtProgressStatus, btnRetry, btnFinish);
 
 			System.Drawing.Color onPage = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
 			System.Drawing.Color notOnPage = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
@@ -144,7 +142,7 @@ namespace ZenveNo
 
 		private void InitializeComponent()
 		{
-			this.txtProgressBar = new DotWrapper.Components.ProgressBarEx();
+			this.progressBar = new DotWrapper.Components.ProgressBarEx();
 			this.txtProgressValue = new RichTextBoxEx();
 			this.btnRetry = new DotWrapper.Components.ButtonEx();
 			this.btnFinish = new DotWrapper.Components.ButtonEx();
@@ -161,25 +159,25 @@ namespace ZenveNo
 			this.pnlTop.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// txtProgressBar
+			// progressBar
 			// 
-			this.txtProgressBar.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
-			this.txtProgressBar.BackColor = System.Drawing.Color.FromArgb(23, 26, 38);
-			this.txtProgressBar.BorderThickness = 0;
-			this.txtProgressBar.ChunksWidth = 100;
-			this.txtProgressBar.ColorLeft = System.Drawing.Color.FromArgb(0, 182, 255);
-			this.txtProgressBar.ColorRight = System.Drawing.Color.FromArgb(0, 88, 206);
-			this.txtProgressBar.Location = new System.Drawing.Point(99, 231);
-			this.txtProgressBar.Name = "txtProgressBar";
-			this.txtProgressBar.Radius = 10;
-			this.txtProgressBar.Size = new System.Drawing.Size(411, 14);
-			this.txtProgressBar.TabIndex = 9;
-			this.txtProgressBar.MouseDown += new MouseEventHandler(this.BackgroundMouseDown);
+			this.progressBar.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			this.progressBar.BackColor = System.Drawing.Color.FromArgb(23, 26, 38);
+			this.progressBar.BorderThickness = 0;
+			this.progressBar.ChunksWidth = 100;
+			this.progressBar.ColorLeft = System.Drawing.Color.FromArgb(0, 182, 255);
+			this.progressBar.ColorRight = System.Drawing.Color.FromArgb(0, 88, 206);
+			this.progressBar.Location = new System.Drawing.Point(99, 231);
+			this.progressBar.Name = "progressBar";
+			this.progressBar.Radius = 10;
+			this.progressBar.Size = new System.Drawing.Size(411, 14);
+			this.progressBar.TabIndex = 9;
+			this.progressBar.MouseDown += new MouseEventHandler(this.BackgroundMouseDown);
 			// 
 			// txtProgressValue
 			// 
 			this.txtProgressValue.Alignment = HorizontalAlignment.Left;
-			this.txtProgressValue.Anchor = (System.Windows.Forms.AnchorStyles.Top);
+			this.txtProgressValue.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.txtProgressValue.AutoSize = true;
 			this.txtProgressValue.BorderStyle = BorderStyle.None;
 			this.txtProgressValue.Font = new System.Drawing.Font("Arial", 10.5F); 
@@ -196,7 +194,7 @@ namespace ZenveNo
 			// 
 			// btnRetry
 			// 
-			this.btnRetry.Anchor = ((AnchorStyles)((AnchorStyles.Top)));
+			this.btnRetry.Anchor = AnchorStyles.Top;
 			this.btnRetry.BorderThickness = 0;
 			this.btnRetry.ColorLeft = System.Drawing.Color.FromArgb(22, 110, 218);
 			this.btnRetry.ColorRight = System.Drawing.Color.FromArgb(22, 110, 218);
@@ -214,14 +212,11 @@ namespace ZenveNo
 			this.btnRetry.TextUpperCase = false;
 			this.btnRetry.UseVisualStyleBackColor = false;
 			this.btnRetry.Visible = false;
-			this.btnRetry.Click += (s, e) =>
-			{
-				RetryButtonClick(s, e);
-			};
+			this.btnRetry.Click += new EventHandler(this.RetryButtonClick);
 			// 
 			// btnFinish
 			// 
-			this.btnFinish.Anchor = ((AnchorStyles)((AnchorStyles.Top)));
+			this.btnFinish.Anchor = AnchorStyles.Top;
 			this.btnFinish.BorderThickness = 0;
 			this.btnFinish.ColorLeft = System.Drawing.Color.FromArgb(22, 110, 218);
 			this.btnFinish.ColorRight = System.Drawing.Color.FromArgb(22, 110, 218);
@@ -239,15 +234,12 @@ namespace ZenveNo
 			this.btnFinish.TextUpperCase = false;
 			this.btnFinish.UseVisualStyleBackColor = false;
 			this.btnFinish.Visible = false;
-			this.btnFinish.Click += (s, e) =>
-			{
-				NextPage(s, e);
-			};
+			this.btnFinish.Click += new EventHandler(this.NextPage);
 			// 
 			// txtProgressStatus
 			// 
 			this.txtProgressStatus.Alignment = HorizontalAlignment.Left;
-			this.txtProgressStatus.Anchor = (System.Windows.Forms.AnchorStyles.Top);
+			this.txtProgressStatus.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.txtProgressStatus.AutoSize = true;
 			this.txtProgressStatus.BackColor = System.Drawing.Color.FromArgb(206, 207, 209);
 			this.txtProgressStatus.BorderStyle = BorderStyle.None;
@@ -283,7 +275,7 @@ namespace ZenveNo
 			// 
 			// imgProductLogoSmall
 			// 
-			this.imgProductLogoSmall.Anchor = ((AnchorStyles)((AnchorStyles.Top)));
+			this.imgProductLogoSmall.Anchor = AnchorStyles.Top;
 			this.imgProductLogoSmall.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.imgProductLogoSmall.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.imgProductLogoSmall.Image = global::DotWrapper.Properties.Resources.Icon;
@@ -298,7 +290,7 @@ namespace ZenveNo
 			// 
 			// imgProductLogo
 			// 
-			this.imgProductLogo.Anchor = ((AnchorStyles)((AnchorStyles.Top)));
+			this.imgProductLogo.Anchor = AnchorStyles.Top;
 			this.imgProductLogo.BackColor = System.Drawing.Color.Transparent;
 			this.imgProductLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.imgProductLogo.Image = global::DotWrapper.Properties.Resources.Logo;
@@ -313,7 +305,7 @@ namespace ZenveNo
 			//
 			// btnQuit
 			//
-			this.btnQuit.Anchor = ((AnchorStyles)( (AnchorStyles.Top | AnchorStyles.Right)));
+			this.btnQuit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.btnQuit.BackColor = System.Drawing.Color.Transparent;
 			this.btnQuit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.btnQuit.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -360,7 +352,7 @@ namespace ZenveNo
 			this.Controls.Add(this.pnlTop);
 			this.Controls.Add(this.imgProductLogo);
 			this.Controls.Add(this.txtProgressStatus);
-			this.Controls.Add(this.txtProgressBar);
+			this.Controls.Add(this.progressBar);
 			this.Controls.Add(this.txtProgressValue);
 			this.Controls.Add(this.btnRetry);
 			this.Controls.Add(this.btnFinish);

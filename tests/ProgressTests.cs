@@ -47,7 +47,7 @@ namespace Tests
                 ProgressBarUpdater.OnProgressUpdate -= listen;
 
                 Assert.Equal((int)InstallationState.Finished, updates.Last().state);
-                Assert.Equal(100, Wizard.Get<ProgressBarEx>(page, "txtProgressBar").Value);
+                Assert.Equal(100, Wizard.Get<ProgressBarEx>(page, "progressBar").Value);
                 Assert.Equal("100% Completed", Wizard.Get<RichTextBoxEx>(page, "txtProgressValue").Text);
                 Assert.Equal(Locale("INSTALL_SUCCESS"), Wizard.Get<RichTextBoxEx>(page, "txtProgressStatus").Text);
                 Assert.Equal(new[] { "components: pdfviewer, ffaddin, ffSpellCheck", "tasks: desktopicon, setCollectData" },
@@ -69,7 +69,7 @@ namespace Tests
                 Assert.Equal(Locale("INSTALL_FAILED"), status.Text);
 
                 // The download finds nothing. RETRY first hides itself and empties the bar.
-                ProgressBarEx bar = Wizard.Get<ProgressBarEx>(page, "txtProgressBar");
+                ProgressBarEx bar = Wizard.Get<ProgressBarEx>(page, "progressBar");
                 var seen = new List<string>();
                 Action<ProgressEventArgs> listen = p => seen.Add(retry.Visible + " " + bar.Value + " " + (InstallationState)p.state);
                 ProgressBarUpdater.OnProgressUpdate += listen;
