@@ -55,34 +55,31 @@ namespace ZenveNo
 		/// </summary>
 		private string GetDefInstallationFolder()
 		{
-			string[] array = new string[2];
-			string stringValue = ConfigParser.GetConfig().GetStringValue("//Config/UNINSTALL_REGISTRY", "");
-			string stringValue2 = ConfigParser.GetConfig().GetStringValue("//Config/OLD_DEFAULT_FOLDER", "");
-			string stringValue3 = ConfigParser.GetConfig().GetStringValue("//Config/NEW_DEFAULT_FOLDER", "");
+			string[] regKey = new string[2];
+			string uninstallRegistry = ConfigParser.GetConfig().GetStringValue("//Config/UNINSTALL_REGISTRY", "");
+			string oldDefaultFolder = ConfigParser.GetConfig().GetStringValue("//Config/OLD_DEFAULT_FOLDER", "");
+			string newDefaultFolder = ConfigParser.GetConfig().GetStringValue("//Config/NEW_DEFAULT_FOLDER", "");
 			string folderPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86);
-			string left = System.IO.Path.Combine(folderPath, stringValue2);
-			string text = System.IO.Path.Combine(folderPath, stringValue3);
-			array[0] = "HKLM\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + stringValue;
-			array[1] = "InstallLocation";
-			string regKeyValue = RegistryUtils.Instance.GetRegKeyValue(array);
+			string oldDefaultPath = System.IO.Path.Combine(folderPath, oldDefaultFolder);
+			string newDefaultPath = System.IO.Path.Combine(folderPath, newDefaultFolder);
+			regKey[0] = "HKLM\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + uninstallRegistry;
+			regKey[1] = "InstallLocation";
+			string regKeyValue = RegistryUtils.Instance.GetRegKeyValue(regKey);
 			// A null or empty value, or a folder no longer on disk, gives the new default.
 			if (regKeyValue != null && regKeyValue != "" && Directory.Exists(regKeyValue))
 			{
 				// Strips trailing backslashes so "C:\Program Files (x86)\App\" equals the Path.Combine
 				// result, which has no trailing one; a network path keeps its leading ones.
-				regKeyValue = regKeyValue.TrimEnd(new char[]
-				{
-					'\\'
-				});
+				regKeyValue = regKeyValue.TrimEnd('\\');
 				// An install still in the old default folder moves to the new default; any other
 				// location is kept.
-				if (regKeyValue == left)
+				if (regKeyValue == oldDefaultPath)
 				{
-					return text;
+					return newDefaultPath;
 				}
 				return regKeyValue;
 			}
-			return text;
+			return newDefaultPath;
 		}
 		protected override void NextPage(object sender, EventArgs e)
 		{
@@ -105,16 +102,16 @@ namespace ZenveNo
 			{
 				return;
 			}
-			Color colorValue = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
-			Color colorValue2 = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
+			Color colorChecked = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
+			Color colorUnchecked = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
 			// Custom install shows seven steps and quick install four; this page is step 0.
 			if (DotForm.customInstall)
 			{
-				this.simplePageIndicator.SetCount(7, 0, colorValue, colorValue2);
+				this.simplePageIndicator.SetCount(7, 0, colorChecked, colorUnchecked);
 			}
 			else
 			{
-				this.simplePageIndicator.SetCount(4, 0, colorValue, colorValue2);
+				this.simplePageIndicator.SetCount(4, 0, colorChecked, colorUnchecked);
 			}
 			this.simplePageIndicator.Refresh();
 		}
