@@ -79,9 +79,9 @@ namespace ZenveNo
 
 		protected override void OnShown(object sender, EventArgs e)
 		{
-			Color colorValue = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
-			Color colorValue2 = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
-			simplePageIndicator.SetCount(7, 2, colorValue, colorValue2);
+			Color colorChecked = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
+			Color colorUnchecked = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
+			simplePageIndicator.SetCount(7, 2, colorChecked, colorUnchecked);
 			base.OnShown(sender, e);
 		}
 
@@ -99,7 +99,7 @@ namespace ZenveNo
 			string name = checkBox.Name;
 			// Dispatches on the control's Name string, so renaming a checkbox breaks its mapping
 			// here.
-			if (!(name == "checkBoxCompPDFViewer"))
+			if (name != "checkBoxCompPDFViewer")
 			{
 				if (name == "checkBoxCompShellExtensions")
 				{
@@ -122,36 +122,36 @@ namespace ZenveNo
 
 		protected override void NextPage(object sender, EventArgs e)
 		{
-			string text = "";
+			string componentsParam = "";
 			if (pdfViewerBool)
 			{
-				text += pdfViewerParam;
+				componentsParam += pdfViewerParam;
 			}
 			if (shellExtensionsBool)
 			{
-				text += shellExtensionsParam;
+				componentsParam += shellExtensionsParam;
 			}
 			if (pluginBool)
 			{
-				text += pluginParam;
+				componentsParam += pluginParam;
 			}
 			if (spellCheckBool)
 			{
-				text += spellCheckParam;
+				componentsParam += spellCheckParam;
 			}
-			if (text != "")
+			if (componentsParam != "")
 			{
 				// Drop the trailing ", " left by the last appended part, e.g. "pdfviewer, ffaddin,
 				// " becomes "pdfviewer, ffaddin". The empty check keeps Remove from getting a
 				// negative index when no part is chosen.
-				text = text.Remove(text.Length - 2);
+				componentsParam = componentsParam.Remove(componentsParam.Length - 2);
 			}
 			// Gives e.g. /COMPONENTS="pdfviewer, ffaddin" plus a trailing space, or /COMPONENTS=""
 			// when nothing is chosen.
-			text = "/COMPONENTS=\"" + text + "\" ";
+			componentsParam = "/COMPONENTS=\"" + componentsParam + "\" ";
 			// Stored before base.NextPage so the value is in the config by the time the next page
 			// loads.
-			ConfigParser.GetConfig().SetStringValue("//Config/COMPONENTS_PARAMS", text);
+			ConfigParser.GetConfig().SetStringValue("//Config/COMPONENTS_PARAMS", componentsParam);
 			base.NextPage(sender, e);
 		}
 
