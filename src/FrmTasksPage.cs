@@ -63,9 +63,9 @@ namespace ZenveNo
         /// <param name="e">Arguments that are passed in this event.</param>
         private void RichTextBoxContentsResized(object sender, EventArgs e)
         {
-            RichTextBox InputTextBox = sender as RichTextBox;
-            SizeF s = Graphics.FromHwnd(InputTextBox.Handle).MeasureString(InputTextBox.Text, InputTextBox.Font);
-            InputTextBox.Size = s.ToSize();
+            RichTextBox inputTextBox = sender as RichTextBox;
+            SizeF s = Graphics.FromHwnd(inputTextBox.Handle).MeasureString(inputTextBox.Text, inputTextBox.Font);
+            inputTextBox.Size = s.ToSize();
         }
 
         /// <summary>
